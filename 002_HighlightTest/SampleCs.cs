@@ -1,0 +1,11 @@
+using System;
+
+class Sample
+{
+	// Writes a greeting.
+	static void Main()
+	{
+		if (1 < 2 && true)
+			Console.WriteLine("Hello, <world>");
+	}
+}
