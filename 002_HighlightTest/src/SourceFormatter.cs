@@ -11,10 +11,10 @@ namespace HighlightTest
 		private static void Main(string[] args)
 		{
 			Console.WriteLine("Do you want to format a CSharp file? (y/n) [n]");
-			string answr = Console.ReadLine();
+			string answer = Console.ReadLine();
 			// Only an exact "y" or "Y" runs this section; "yes", " y" or an empty line skip it,
 			// and a null from ReadLine at end of input also counts as no.
-			if (answr != null && answr.Trim().Length > 0 && answr.ToLower() == "y") 
+			if (answer != null && answer.Trim().Length > 0 && answer.ToLower() == "y") 
 			{
 				string csInFile;
 				string csOutFile;
@@ -54,8 +54,8 @@ namespace HighlightTest
 			// Each language is asked about in turn, so any mix of the three can be converted in
 			// one run.
 			Console.WriteLine("Do you want to format an XML file? (y/n) [n]");
-			answr = Console.ReadLine();
-			if (answr != null && answr.Trim().Length > 0 && answr.ToLower() == "y") 
+			answer = Console.ReadLine();
+			if (answer != null && answer.Trim().Length > 0 && answer.ToLower() == "y") 
 			{
 				string xmlInFile;
 				string xmlOutFile;
@@ -83,8 +83,8 @@ namespace HighlightTest
 			}
 
 			Console.WriteLine("Do you want to format a VB file? (y/n) [n]");
-			answr = Console.ReadLine();
-			if (answr != null && answr.Trim().Length > 0 && answr.ToLower() == "y") 
+			answer = Console.ReadLine();
+			if (answer != null && answer.Trim().Length > 0 && answer.ToLower() == "y") 
 			{
 				string vbInFile;
 				string vbOutFile;
