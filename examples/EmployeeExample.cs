@@ -1,4 +1,4 @@
-#:project ../001_EmployeeBOL/EmployeeBOL.csproj
+#:project ../EmployeeBOL/EmployeeBOL.csproj
 using System;
 using EmployeeBOL;
 

@@ -7,7 +7,7 @@ namespace Tests
 {
 	public class SourceFormatterTest
 	{
-		private static readonly string project = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../002_HighlightTest"));
+		private static readonly string project = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../HighlightTest"));
 
 		// Starts HighlightTest from its output folder, as the README does, and answers its questions.
 		private static void Run(string answers)
